@@ -1,4 +1,3 @@
-// Does the loader's and the game's part.
 #:project ../src/KeepBanditSkull.csproj
 using ROR2_Infinite;
 using RoR2;

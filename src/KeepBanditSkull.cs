@@ -17,6 +17,7 @@ namespace ROR2_Infinite
         {
             On.RoR2.CharacterBody.RecalculateStats += CharacterBody_RecalculateStats;
             On.EntityStates.GameOver.ShowReport.OnEnter += ShowReport_OnEnter;
+            Run.onRunStartGlobal += run => MaxBanditCount = 0;
         }
 
         private void ShowReport_OnEnter(On.EntityStates.GameOver.ShowReport.orig_OnEnter orig, ShowReport self)

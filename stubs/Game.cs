@@ -43,6 +43,11 @@ namespace RoR2
         }
     }
 
+    public class Run
+    {
+        public static Action<Run> onRunStartGlobal;
+    }
+
     public class CharacterBody
     {
         public bool isPlayerControlled;

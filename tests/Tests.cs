@@ -11,7 +11,7 @@ public class PluginTests
         new KeepBanditSkull();
     }
 
-    static int Spawn(bool player, int skulls)
+    static int Spawn(int skulls, bool player = true)
     {
         var body = new CharacterBody { isPlayerControlled = player, teamComponent = { teamIndex = TeamIndex.Player } };
         while (skulls-- > 0)
@@ -25,18 +25,18 @@ public class PluginTests
     [Fact]
     public void KeepsSkulls()
     {
-        Spawn(true, 10);
-        Assert.Equal(8, Spawn(true, 3));
-        Assert.Equal(0, Spawn(false, 0));
-        Spawn(true, 12);
-        Assert.Equal(12, KeepBanditSkull.MaxBanditCount);
+        Spawn(10);
+        Assert.Equal(8, Spawn(3));
+        Assert.Equal(0, Spawn(0, false));
+        Run.onRunStartGlobal(null);
+        Assert.Equal(0, Spawn(0));
     }
 
     [Fact]
     public void GameOverClearsRecord()
     {
-        KeepBanditSkull.MaxBanditCount = 10;
+        Spawn(10);
         new EntityStates.GameOver.ShowReport().OnEnter();
-        Assert.Equal(0, KeepBanditSkull.MaxBanditCount);
+        Assert.Equal(0, Spawn(0));
     }
 }
