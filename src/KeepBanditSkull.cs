@@ -36,8 +36,8 @@ namespace ROR2_Infinite
                 // stacks and ends at 8.
                 if (self.GetBuffCount(RoR2Content.Buffs.BanditSkull) < MaxBanditCount * 3 / 4)
                 {
-                    int time = self.GetBuffCount(RoR2Content.Buffs.BanditSkull);
-                    for (int i = 0; i < (MaxBanditCount * 3 / 4) - time + 1; i++)
+                    int count = self.GetBuffCount(RoR2Content.Buffs.BanditSkull);
+                    for (int i = 0; i < (MaxBanditCount * 3 / 4) - count + 1; i++)
                     {
                         self.AddBuff(RoR2Content.Buffs.BanditSkull);
                     }
